@@ -1,0 +1,18 @@
+using System;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Has no behaviour; attaching it changes nothing.
+/// </summary>
+[Serializable()] public class deactivate1 : UnityEngine.MonoBehaviour
+{
+
+	public virtual void Start()
+	{
+	}
+
+
+	public virtual void Update()
+	{
+	}
+}
