@@ -70,7 +70,7 @@ using Boo.Lang.Runtime;
 	public virtual void manage_window()
 	{
 		bool won = (System.Boolean)true;
-		if(UnityEngine.PlayerPrefs.GetInt("is_Quickmatch") == 1)
+		if(UnityEngine.PlayerPrefs.GetInt("is_tournament") == 0)
 		{
 			this.gameover_window.active = (System.Boolean)true;
 			this.replay_btn.active = (System.Boolean)true;

@@ -159,6 +159,7 @@ using Boo.Lang.Runtime;
 			{
 				this.Loaing_window.active = (System.Boolean)true;
 				UnityEngine.Application.LoadLevel("Basket_Match");
+				UnityEngine.PlayerPrefs.SetInt("is_tournament", 0);
 				UnityEngine.PlayerPrefs.SetInt("is_match_start", 1);
 				break;
 			}
