@@ -88,7 +88,9 @@ using Boo.Lang.Runtime;
 
 	public virtual void Update()
 	{
-		if(UnityEngine.Input.touchCount > 0)
+		// Touches drive the button on Android alone; other touch platforms also send them as mouse
+		// events, which OnMouseUp already answers.
+		if(this.IsMobile() && UnityEngine.Input.touchCount > 0)
 		{
 			// Every touch is checked, so one that begins or ends on the button works even with
 			// other fingers down.

@@ -107,6 +107,20 @@ public class PlayMatchTests : Scene
 		Assert.Equal(level, Application.loadedLevelName);
 	}
 
+	[Fact]
+	public void OffAndroidATouchRunsTheActionOnceThroughItsMouseEvents()
+	{
+		AdPlugin ads = new GameObject("Ads") { tag = "Ads" }.AddComponent<AdPlugin>();
+		play_Match button = Button(Statuss.Play_Status);
+
+		// A touch platform other than Android also turns the touch into mouse events.
+		Input.touches = new Touch[] { TouchAt(TouchPhase.Ended, 10) };
+		button.Update();
+		button.OnMouseUp();
+
+		Assert.Equal(1, ads.requests);
+	}
+
 	[Theory]
 	[InlineData(Statuss.Play_quick_match, true)]
 	[InlineData(Statuss.Back, false)]
