@@ -19,17 +19,15 @@ using Boo.Lang.Runtime;
 		// entry.
 		if(this.status == UnityEngine.PlayerPrefs.GetInt("tounament_status"))
 		{
-			int activeAlpha = 1;
 			UnityEngine.Color activeColor = this.GetComponent< UnityEngine.GUITexture >().color;
-			activeColor.a = (float)activeAlpha;
+			activeColor.a = 1f;
 			this.GetComponent< UnityEngine.GUITexture >().color = activeColor;
 		}
 		else
 		{
 			// Dimmed to one fifth opacity for every stage other than the current one.
-			float inactiveAlpha = 0.2f;
 			UnityEngine.Color inactiveColor = this.GetComponent< UnityEngine.GUITexture >().color;
-			inactiveColor.a = inactiveAlpha;
+			inactiveColor.a = 0.2f;
 			this.GetComponent< UnityEngine.GUITexture >().color = inactiveColor;
 		}
 	}

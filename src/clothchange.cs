@@ -14,7 +14,7 @@ using Boo.Lang.Runtime;
 
 	public UnityEngine.Texture[] uniformBlack;
 
-	private int teamno = (System.Int32)0;
+	private int teamno = 0;
 
 
 	public virtual void Start()
@@ -22,26 +22,25 @@ using Boo.Lang.Runtime;
 		if(this.is_player_team)
 		{
 			// The index must be in range for both uniform arrays, since either may be used.
-			this.teamno = (int)((UnityEngine.PlayerPrefs.GetInt("flag_player_no")));
+			this.teamno = UnityEngine.PlayerPrefs.GetInt("flag_player_no");
 			this.setRandomTexture(this.teamno);
 		}
 		else
 		{
-			this.teamno = (int)((UnityEngine.PlayerPrefs.GetInt("flag_oplayer_no")));
+			this.teamno = UnityEngine.PlayerPrefs.GetInt("flag_oplayer_no");
 			this.setRandomTexture(this.teamno);
 		}
 	}
 
 
 	/// <summary>
-	/// Despite the parameter name, only the colour is random; the index picks the team.
+	/// Despite the method name, only the colour is random; the index picks the team.
 	/// </summary>
 	public virtual void setRandomTexture(int textureIndex)
 	{
-		int roll;
 		// The integer overload excludes the upper bound, so roll is 0 to 4: white for 2, 3 or 4
 		// (three in five), black for 0 or 1.
-		roll = (int)((UnityEngine.Random.Range((System.Int32)0, (System.Int32)5)));
+		int roll = UnityEngine.Random.Range(0, 5);
 		if(roll > 1)
 		{
 			this.gameObject.GetComponent< UnityEngine.Renderer >().material.mainTexture = uniformWhite[textureIndex];

@@ -12,16 +12,16 @@ using Boo.Lang.Runtime;
 		// Tells the help button to reset before hiding, so both close paths leave it in the same
 		// state.
 		UnityEngine.GameObject.Find("abtn_help").SendMessage("reset");
-		this.gameObject.active = (System.Boolean)false;
+		this.gameObject.active = false;
 	}
 
 
 	public virtual void Update()
 	{
-		if(UnityEngine.Input.GetKeyDown(((UnityEngine.KeyCode)((int)(UnityEngine.KeyCode.Escape)))))
+		if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape))
 		{
 			UnityEngine.GameObject.Find("abtn_help").SendMessage("reset");
-			this.gameObject.active = (System.Boolean)false;
+			this.gameObject.active = false;
 		}
 	}
 }

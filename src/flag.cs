@@ -11,7 +11,7 @@ using Boo.Lang.Runtime;
 
 	public UnityEngine.Texture2D[] Flag;
 
-	private int teamno = (System.Int32)0;
+	private int teamno = 0;
 
 	public UnityEngine.GUIText text_gui;
 
@@ -22,16 +22,16 @@ using Boo.Lang.Runtime;
 	{
 		if(this.is_player_team)
 		{
-			this.teamno = (int)((UnityEngine.PlayerPrefs.GetInt("flag_player_no")));
+			this.teamno = UnityEngine.PlayerPrefs.GetInt("flag_player_no");
 		}
 		else
 		{
-			this.teamno = (int)((UnityEngine.PlayerPrefs.GetInt("flag_oplayer_no")));
+			this.teamno = UnityEngine.PlayerPrefs.GetInt("flag_oplayer_no");
 		}
 		// name_ and Flag are indexed alike, so they must stay the same length and order as the
 		// team numbers.
-		this.text_gui.text = System.String.Empty + name_[teamno];
-		this.GetComponent< UnityEngine.GUITexture >().texture = (UnityEngine.Texture2D)(RuntimeServices.Coerce(Flag[teamno], typeof(UnityEngine.Texture2D)));
+		this.text_gui.text = name_[teamno];
+		this.GetComponent< UnityEngine.GUITexture >().texture = Flag[teamno];
 	}
 
 

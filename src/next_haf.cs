@@ -33,8 +33,8 @@ using Boo.Lang.Runtime;
 
 	public virtual void Start()
 	{
-		this.flag_player.texture = (UnityEngine.Texture2D)(RuntimeServices.Coerce(flag_texture[UnityEngine.PlayerPrefs.GetInt("flag_player_no")], typeof(UnityEngine.Texture2D)));
-		this.flag_opponent.texture = (UnityEngine.Texture2D)(RuntimeServices.Coerce(flag_texture[UnityEngine.PlayerPrefs.GetInt("flag_oplayer_no")], typeof(UnityEngine.Texture2D)));
+		this.flag_player.texture = flag_texture[UnityEngine.PlayerPrefs.GetInt("flag_player_no")];
+		this.flag_opponent.texture = flag_texture[UnityEngine.PlayerPrefs.GetInt("flag_oplayer_no")];
 	}
 
 
@@ -46,18 +46,18 @@ using Boo.Lang.Runtime;
 		if(UnityEngine.PlayerPrefs.GetInt("score_player") > UnityEngine.PlayerPrefs.GetInt("score_opponent"))
 		{
 			this.text_status.text = name_flag[UnityEngine.PlayerPrefs.GetInt("flag_player_no")] + "  Is Winer";
-			next_haf.is_player_winer = (System.Boolean)true;
+			next_haf.is_player_winer = true;
 		}
 		else if(UnityEngine.PlayerPrefs.GetInt("score_player") < UnityEngine.PlayerPrefs.GetInt("score_opponent"))
 		{
 			this.text_status.text = name_flag[UnityEngine.PlayerPrefs.GetInt("flag_oplayer_no")] + "  Is Winer";
-			next_haf.is_player_winer = (System.Boolean)false;
+			next_haf.is_player_winer = false;
 		}
 		else
 		{
 			// A draw counts as not won, so in a tournament it follows the losing path.
-			this.text_status.text = (System.String)(RuntimeServices.Coerce("WithDraw !", typeof(System.String)));
-			next_haf.is_player_winer = (System.Boolean)false;
+			this.text_status.text = "WithDraw !";
+			next_haf.is_player_winer = false;
 		}
 	}
 
@@ -69,29 +69,28 @@ using Boo.Lang.Runtime;
 	/// </summary>
 	public virtual void manage_window()
 	{
-		bool won = (System.Boolean)true;
 		if(UnityEngine.PlayerPrefs.GetInt("is_tournament") == 0)
 		{
-			this.gameover_window.active = (System.Boolean)true;
-			this.replay_btn.active = (System.Boolean)true;
-			this.next_btn.active = (System.Boolean)false;
+			this.gameover_window.active = true;
+			this.replay_btn.active = true;
+			this.next_btn.active = false;
 		}
-		else if(next_haf.is_player_winer == won)
+		else if(next_haf.is_player_winer)
 		{
 			if(UnityEngine.PlayerPrefs.GetInt("tounament_status") <= 2)
 			{
-				this.gameover_window.active = (System.Boolean)true;
-				this.replay_btn.active = (System.Boolean)false;
-				this.next_btn.active = (System.Boolean)true;
+				this.gameover_window.active = true;
+				this.replay_btn.active = false;
+				this.next_btn.active = true;
 				// Advancing the stage makes the next tournament screen face group_t_ of the new
 				// stage.
 				UnityEngine.PlayerPrefs.SetInt("tounament_status", UnityEngine.PlayerPrefs.GetInt("tounament_status") + 1);
 			}
 			else
 			{
-				this.gameover_window.active = (System.Boolean)true;
-				this.replay_btn.active = (System.Boolean)true;
-				this.next_btn.active = (System.Boolean)false;
+				this.gameover_window.active = true;
+				this.replay_btn.active = true;
+				this.next_btn.active = false;
 				// Clearing both keys leaves no tournament in progress.
 				UnityEngine.PlayerPrefs.SetInt("tounament_status", 0);
 				UnityEngine.PlayerPrefs.SetInt("is_tounament_team_set", 0);
@@ -99,16 +98,16 @@ using Boo.Lang.Runtime;
 		}
 		else if(UnityEngine.PlayerPrefs.GetInt("tounament_status") <= 0)
 		{
-			this.gameover_window.active = (System.Boolean)true;
-			this.replay_btn.active = (System.Boolean)false;
-			this.next_btn.active = (System.Boolean)true;
+			this.gameover_window.active = true;
+			this.replay_btn.active = false;
+			this.next_btn.active = true;
 			UnityEngine.PlayerPrefs.SetInt("tounament_status", UnityEngine.PlayerPrefs.GetInt("tounament_status") + 1);
 		}
 		else
 		{
-			this.gameover_window.active = (System.Boolean)true;
-			this.replay_btn.active = (System.Boolean)true;
-			this.next_btn.active = (System.Boolean)false;
+			this.gameover_window.active = true;
+			this.replay_btn.active = true;
+			this.next_btn.active = false;
 			UnityEngine.PlayerPrefs.SetInt("tounament_status", 0);
 			UnityEngine.PlayerPrefs.SetInt("is_tounament_team_set", 0);
 		}

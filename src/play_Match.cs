@@ -14,7 +14,7 @@ using Boo.Lang.Runtime;
 
 	public UnityEngine.AudioSource btn_sound;
 
-	public Statuss btn = ((Statuss)((int)(Statuss.Play_quick_match)));
+	public Statuss btn = Statuss.Play_quick_match;
 
 	public UnityEngine.GameObject Loaing_window;
 
@@ -24,13 +24,13 @@ using Boo.Lang.Runtime;
 	/// Static, so every button shares the player's team number.
 	/// </summary>
 	[System.NonSerialized()]
-	public static int flag_player_no = (System.Int32)0;
+	public static int flag_player_no = 0;
 
 
 	public virtual void Start()
 	{
 		this.adsObj = UnityEngine.GameObject.FindWithTag("Ads");
-		play_Match.flag_player_no = (int)((UnityEngine.PlayerPrefs.GetInt("flag_player_no")));
+		play_Match.flag_player_no = UnityEngine.PlayerPrefs.GetInt("flag_player_no");
 	}
 
 
@@ -46,27 +46,27 @@ using Boo.Lang.Runtime;
 		int secondTeam = 0;
 		int thirdTeam = 0;
 		int fourthTeam = 0;
-		play_Match.flag_player_no = (int)((UnityEngine.PlayerPrefs.GetInt("flag_player_no")));
+		play_Match.flag_player_no = UnityEngine.PlayerPrefs.GetInt("flag_player_no");
 		// Range excludes 8, so only teams 0 to 7 come up; with fewer than five teams to pick from
 		// these loops could not end.
-		firstTeam = (int)((UnityEngine.Random.Range((System.Int32)0, (System.Int32)8)));
+		firstTeam = UnityEngine.Random.Range(0, 8);
 		while(play_Match.flag_player_no == firstTeam)
 		{
-			firstTeam = (int)((UnityEngine.Random.Range((System.Int32)0, (System.Int32)8)));
+			firstTeam = UnityEngine.Random.Range(0, 8);
 		}
 		while(play_Match.flag_player_no == secondTeam || firstTeam == secondTeam)
 		{
-			secondTeam = (int)((UnityEngine.Random.Range((System.Int32)0, (System.Int32)8)));
+			secondTeam = UnityEngine.Random.Range(0, 8);
 		}
 		while(play_Match.flag_player_no == thirdTeam || (thirdTeam == firstTeam || thirdTeam == secondTeam))
 		{
-			thirdTeam = (int)((UnityEngine.Random.Range((System.Int32)0, (System.Int32)8)));
+			thirdTeam = UnityEngine.Random.Range(0, 8);
 		}
 		while(play_Match.flag_player_no == fourthTeam || (fourthTeam == firstTeam || (fourthTeam == secondTeam || fourthTeam == thirdTeam)))
 		{
-			fourthTeam = (int)((UnityEngine.Random.Range((System.Int32)0, (System.Int32)8)));
+			fourthTeam = UnityEngine.Random.Range(0, 8);
 		}
-		UnityEngine.Debug.Log((System.Object)("  p1=" + firstTeam + "  p2=" + secondTeam + "  p3=" + thirdTeam + "  p4=" + fourthTeam + "  " + play_Match.flag_player_no));
+		UnityEngine.Debug.Log("  p1=" + firstTeam + "  p2=" + secondTeam + "  p3=" + thirdTeam + "  p4=" + fourthTeam + "  " + play_Match.flag_player_no);
 		UnityEngine.PlayerPrefs.SetInt("group_t_" + 0, firstTeam);
 		UnityEngine.PlayerPrefs.SetInt("group_t_" + 1, secondTeam);
 		UnityEngine.PlayerPrefs.SetInt("group_t_" + 2, thirdTeam);
@@ -116,7 +116,7 @@ using Boo.Lang.Runtime;
 			}
 		}
 		// Escape quits only from the quick-match button, which serves as the main menu's exit.
-		if(this.btn == (Statuss.Play_quick_match) && UnityEngine.Input.GetKeyDown(((UnityEngine.KeyCode)((int)(UnityEngine.KeyCode.Escape)))))
+		if(this.btn == Statuss.Play_quick_match && UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape))
 		{
 			UnityEngine.Application.Quit();
 		}
@@ -159,7 +159,7 @@ using Boo.Lang.Runtime;
 		{
 			case Statuss.Play_quick_match:
 			{
-				this.Loaing_window.active = (System.Boolean)true;
+				this.Loaing_window.active = true;
 				UnityEngine.Application.LoadLevel("Basket_Match");
 				UnityEngine.PlayerPrefs.SetInt("is_tournament", 0);
 				UnityEngine.PlayerPrefs.SetInt("is_match_start", 1);
@@ -170,13 +170,13 @@ using Boo.Lang.Runtime;
 			{
 				this.adsObj.SendMessage("showAdInit");
 				this.set_tounament();
-				this.Loaing_window.active = (System.Boolean)true;
+				this.Loaing_window.active = true;
 				UnityEngine.Application.LoadLevel("tounament_2");
 				break;
 			}
 			case Statuss.Play_Tmatch:
 			{
-				this.Loaing_window.active = (System.Boolean)true;
+				this.Loaing_window.active = true;
 				// Tournament matches save 2 and quick matches 0 under "is_tournament".
 				UnityEngine.PlayerPrefs.SetInt("is_tournament", 2);
 				UnityEngine.PlayerPrefs.SetInt("is_match_start", 1);
@@ -185,7 +185,7 @@ using Boo.Lang.Runtime;
 			}
 			case Statuss.Play_Qmatch:
 			{
-				this.Loaing_window.active = (System.Boolean)true;
+				this.Loaing_window.active = true;
 				UnityEngine.PlayerPrefs.SetInt("is_tournament", 0);
 				UnityEngine.PlayerPrefs.SetInt("is_match_start", 1);
 				UnityEngine.Application.LoadLevel("Basket_Match");
@@ -193,7 +193,7 @@ using Boo.Lang.Runtime;
 			}
 			case Statuss.Back:
 			{
-				this.Loaing_window.active = (System.Boolean)true;
+				this.Loaing_window.active = true;
 				UnityEngine.Application.LoadLevel("mainmenu");
 				break;
 			}
